@@ -2,7 +2,6 @@ using UnityEngine;
 using GoogleMobileAds;
 using GoogleMobileAds.Api;
 using ChartboostSDK;
-using UnityEngine.UI;
 
 /// <summary>
 /// Scene component that copies its inspector ad ids into the shared AdsHandler and forwards static
