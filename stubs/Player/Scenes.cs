@@ -35,20 +35,16 @@ public static class Scenes
 		// Above the screen until the logo has played.
 		GameObject menu = Make("MainMenu", 0f, 10f);
 		menu.AddComponent<MainMenu>();
-		Sprite("Title", 8f, 1.8f).transform.parent = menu.transform;
-		GameObject character = Sprite("Character", -8f, -0.5f);
-		character.transform.parent = menu.transform;
-		Animator(character, Clip("anim_character", 1f));
-		Button(Sprite("BtnPlay", 0.5f, -5f), menu, "BtnPlayUp").AddComponent<ScaleBtnEffect>();
-		Button(Sprite("BtnFun", -2f, -5f), menu, "BtnFunUp").AddComponent<ButtonEffect>();
-		Button(Sprite("BtnRateUs", 3f, -5f), menu, "BtnRateUp").AddComponent<ButtonEffect>();
-		foreach (string name in new[] { "BtnPlay", "BtnFun", "BtnRateUs" })
-			GameObject.Find(name).transform.parent = menu.transform;
+		Under(menu, Sprite("Title", 8f, 1.8f));
+		Animator(Under(menu, Sprite("Character", -8f, -0.5f)), Clip("anim_character", 1f));
+		Under(menu, Button(Sprite("BtnPlay", 0.5f, -5f), menu, "BtnPlayUp")).AddComponent<ScaleBtnEffect>();
+		Under(menu, Button(Sprite("BtnFun", -2f, -5f), menu, "BtnFunUp")).AddComponent<ButtonEffect>();
+		Under(menu, Button(Sprite("BtnRateUs", 3f, -5f), menu, "BtnRateUp")).AddComponent<ButtonEffect>();
 
 		GameObject dialog = Make("ExitDialog", 10f, 0f);
 		dialog.AddComponent<ExitDialog>();
-		Button(Sprite("BtnYes", -1f, -1f), dialog, "BtnYes").transform.parent = dialog.transform;
-		Button(Sprite("BtnNo", 1f, -1f), dialog, "BtnNo").transform.parent = dialog.transform;
+		Under(dialog, Button(Sprite("BtnYes", -1f, -1f), dialog, "BtnYes"));
+		Under(dialog, Button(Sprite("BtnNo", 1f, -1f), dialog, "BtnNo"));
 	}
 
 	static void Mixing()
@@ -79,7 +75,7 @@ public static class Scenes
 		GameObject tray = Sprite("Tray", 0.79f, -1.41f, "cake pan1", "cake pan2", "CakePan");
 		tray.AddComponent<Renderer>();
 		for (int i = 1; i <= 6; i++)
-			Sprite("Fill" + i, -0.5f + (i - 1) % 3 * 0.5f, i <= 3 ? 0.2f : -0.2f).transform.parent = tray.transform;
+			Under(tray, Sprite("Fill" + i, -0.5f + (i - 1) % 3 * 0.5f, i <= 3 ? 0.2f : -0.2f));
 		Sprite("Hand", -2.9f, -1.2f);
 		Sprite("Spoon", -1.211635f, -1.339773f, "PuoringSpoan1", "PuoringSpoan2").AddComponent<DragThird>();
 		Animator(Sprite("Door", 0.14f, 0.5f), Clip("anim_door", 0.5f), Clip("anim_door_close", 0.5f));
@@ -118,16 +114,11 @@ public static class Scenes
 		float[] places = { -2.86f, -1.37f, 0.09f, 1.55f, 2.98f, 7.2f, 8.5f, 9.91f, 11.43f, 12.8f, 17.4f, 18.7f, 20f, 21.32f, 22.6f };
 		for (int item = 1; item <= 15; item++)
 		{
-			GameObject go = Make(kinds[(item - 1) / 5] + ((item - 1) % 5 + 1), places[item - 1], item <= 5 ? -2.245f : -2.05f);
-			go.transform.parent = slider.transform;
+			GameObject go = Under(slider, Make(kinds[(item - 1) / 5] + ((item - 1) % 5 + 1), places[item - 1], item <= 5 ? -2.245f : -2.05f));
 			go.AddComponent<Renderer>();
 			go.AddComponent<DragDecore>().ItemNumber = item;
 			if (item <= 5)
-			{
-				GameObject back = Make(go.name + "Back", 0f, 0f);
-				back.transform.parent = go.transform;
-				back.AddComponent<Renderer>();
-			}
+				Under(go, Make(go.name + "Back", 0f, 0f)).AddComponent<Renderer>();
 		}
 
 		Button(Make("NextBtn", 8f, -1.193933f), decoration, "NextBtnUp");
@@ -144,6 +135,13 @@ public static class Scenes
 		GameObject go = new GameObject(name);
 		go.transform.localPosition = new Vector3(x, y);
 		return go;
+	}
+
+	// Makes the child's place local to the parent.
+	static GameObject Under(GameObject parent, GameObject child)
+	{
+		child.transform.parent = parent.transform;
+		return child;
 	}
 
 	// A sprite whose collection holds its own name first, then the sprites the scripts switch to.
@@ -188,8 +186,9 @@ public static class Scenes
 	// The well-done dialog, scaled to nothing until the scene is finished.
 	static void Dialog()
 	{
-		Sprite("Dialog", 0f, 0f).transform.localScale = new Vector3(0f, 0f, 1f);
-		Sprite("Next", 0f, -1f).transform.parent = GameObject.Find("Dialog").transform;
+		GameObject dialog = Sprite("Dialog", 0f, 0f);
+		dialog.transform.localScale = new Vector3(0f, 0f, 1f);
+		Under(dialog, Sprite("Next", 0f, -1f));
 	}
 
 	static void Sounds(params string[] names)

@@ -89,16 +89,13 @@ public class iTween : MonoBehaviour
 			path.AddRange((Vector3[])args["path"]);
 			nodes = path.ToArray();
 		}
-		else if (args.ContainsKey(whole) && property != Property.Rotation)
+		else if (byTurns)
+			nodes = new[] { from, from + new Vector3(Number("x", 0f) * 360f, Number("y", 0f) * 360f, Number("z", 0f) * 360f) };
+		else if (args.ContainsKey(whole))
 			nodes = new[] { from, (Vector3)args[whole] };
 		else
-		{
-			float turn = byTurns ? 360f : 0f;
-			Vector3 to = byTurns ? from : new Vector3(Number("x", from.x), Number("y", from.y), Number("z", from.z));
-			if (byTurns) to = to + new Vector3(Number("x", 0f) * turn, Number("y", 0f) * turn, Number("z", 0f) * turn);
-			nodes = new[] { from, to };
-		}
-		duration = args.ContainsKey("speed") && !args.ContainsKey("time") ? Length() / Number("speed", 1f) : Number("time", 1f);
+			nodes = new[] { from, new Vector3(Number("x", from.x), Number("y", from.y), Number("z", from.z)) };
+		duration = args.ContainsKey("speed") ? Length() / Number("speed", 1f) : Number("time", 1f);
 	}
 
 	float Length()
