@@ -83,7 +83,7 @@ namespace UnityEngine
 		internal bool started;
 
 		public Transform transform { get { return gameObject.transform; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public override string name { get { return gameObject.name; } }
 
 		public T GetComponent<T>() where T : class
 		{

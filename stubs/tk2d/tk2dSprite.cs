@@ -24,7 +24,7 @@ public class tk2dSprite : MonoBehaviour
 {
 	public tk2dSpriteCollectionData Collection;
 	public Color color = new Color(1f, 1f, 1f, 1f);
-	public int spriteId;
+	int spriteId;
 
 	public void SetSprite(int newSpriteId)
 	{
