@@ -70,8 +70,8 @@ namespace UnityEngine
 	public class Camera
 	{
 		public static readonly Camera main = new Camera();
-		public Vector3 position = new Vector3(0f, 0f, -10f);
-		public float orthographicSize = 3.2f;
+		readonly Vector3 position = new Vector3(0f, 0f, -10f);
+		const float orthographicSize = 3.2f;
 
 		float HalfWidth { get { return orthographicSize * Screen.width / Screen.height; } }
 
