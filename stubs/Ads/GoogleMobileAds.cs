@@ -1,10 +1,6 @@
 // Stand-in for the Google Mobile Ads SDK: no ads are fetched or drawn; each call prints an `ad` line.
 using UnityEngine;
 
-namespace GoogleMobileAds
-{
-}
-
 namespace GoogleMobileAds.Api
 {
 	public enum AdPosition { Top }
