@@ -79,10 +79,12 @@ public class AdsHandler {
 	// Initialize Admob Interstitial
     public void InitializeAdmobInterstitial()
 	{
+		// The held interstitial is released before a new one takes its place.
+		if(interstitial != null)
+			interstitial.Destroy();
 		// Create an interstitial.
 		interstitial = new InterstitialAd(lcAdmobIntstl);
-		// Each call replaces the held interstitial and uses whatever lcAdmobIntstl holds at that
-		// moment.
+		// Each call uses whatever lcAdmobIntstl holds at that moment.
 		interstitial.LoadAd(createAdRequest());
 	}
 

@@ -37,7 +37,7 @@ public class DragThird : MonoBehaviour {
 			{
 				gameObject.transform.position = curPosition;
 			}
-			if(curPosition.x>-3.13f && curPosition.x<-2.28f && curPosition.y>-0.58f && curPosition.y<-0.09f)
+			if(!GameManager.Instance.b_StopSpoon && curPosition.x>-3.13f && curPosition.x<-2.28f && curPosition.y>-0.58f && curPosition.y<-0.09f)
 			{
 				GameManager.Instance.b_IsSpoonFilled=true;
 
@@ -48,7 +48,7 @@ public class DragThird : MonoBehaviour {
 					GameObject.Find("Hand").AddComponent<DownArrowEffect>();
 				}
 			}
-			else if(curPosition.x>0.32f && curPosition.x<1.17f && curPosition.y>-1.05f && curPosition.y<-0.33f && GameManager.Instance.b_IsSpoonFilled)
+			else if(!GameManager.Instance.b_StopSpoon && curPosition.x>0.32f && curPosition.x<1.17f && curPosition.y>-1.05f && curPosition.y<-0.33f && GameManager.Instance.b_IsSpoonFilled)
 			{
 				GameManager.Instance.b_IsSpoonFilled=false;
 				GameManager.Instance.b_StopSpoon=true;

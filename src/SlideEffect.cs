@@ -7,10 +7,11 @@ public class SlideEffect : MonoBehaviour {
 	/// Static, so one flag is shared by every SlideEffect; it is false while a slide is running.
 	/// </summary>
 	public static bool isSlideEffectDone = true;
-	float angle;
-	float time;
-	float speed;
-	string axis;
+	// Set by whoever adds the component; AddComponent passes no constructor arguments.
+	public float angle;
+	public float time;
+	public float speed;
+	public string axis;
 	
 	public SlideEffect(float angle, float time, float speed, string axis)
 	{
@@ -22,7 +23,7 @@ public class SlideEffect : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		
+		StartCoroutine (slideEffect (angle, time, speed, axis));
 	}
 	
 	/// <summary>

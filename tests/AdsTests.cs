@@ -42,7 +42,7 @@ public class AdsTests : PlayerRun
 		AdsController.ShowAdmobInterstitialConditionaly();
 		AdsController.ShowAdmobInterstitialConditionaly();
 		Assert.Equal(new[] { "Show Admob Interstitial Called!", "ad admob interstitial show admob-interstitial-id",
-			"ad admob interstitial load admob-interstitial-id",
+			"ad admob interstitial destroy admob-interstitial-id", "ad admob interstitial load admob-interstitial-id",
 			"Show Admob Interstitial Called!", "ad admob interstitial show admob-interstitial-id" }, Lines);
 	}
 }

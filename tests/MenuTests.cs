@@ -52,6 +52,22 @@ public class MenuTests : PlayerRun
 	}
 
 	[Fact]
+	public void SlideEffectAddedToAnObjectRotatesItThenLeaves()
+	{
+		SlideEffect slide = new GameObject("Slid").AddComponent<SlideEffect>();
+		slide.angle = 90f;
+		slide.time = 1f;
+		slide.speed = 180f;
+		slide.axis = "z";
+		Run("wait 0.3");
+		Assert.False(SlideEffect.isSlideEffectDone);
+		Run("wait 1.5");
+		Assert.Equal(90f, At("Slid").eulerAngles.z);
+		Assert.True(SlideEffect.isSlideEffectDone);
+		Assert.Null(GameObject.Find("Slid").GetComponent<SlideEffect>());
+	}
+
+	[Fact]
 	public void BackShowsExitDialogNoHidesItYesQuits()
 	{
 		Run("back", "wait 0.5");

@@ -30,7 +30,7 @@ public class MixingTests : PlayerRun
 		Assert.Equal(1f, At("Dialog").localScale.x);
 		Lines.Clear();
 		Run("click Next");
-		Assert.Equal(new[] { "ad admob interstitial load admob-interstitial-id", "level 2" }, Lines);
+		Assert.Equal(new[] { "ad admob interstitial destroy admob-interstitial-id", "ad admob interstitial load admob-interstitial-id", "level 2" }, Lines);
 	}
 
 	[Fact]
@@ -58,6 +58,6 @@ public class MixingTests : PlayerRun
 	{
 		Lines.Clear();
 		Run("back");
-		Assert.Equal(new[] { "ad admob interstitial load admob-interstitial-id", "level 0" }, Lines);
+		Assert.Equal(new[] { "ad admob interstitial destroy admob-interstitial-id", "ad admob interstitial load admob-interstitial-id", "level 0" }, Lines);
 	}
 }

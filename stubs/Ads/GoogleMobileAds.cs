@@ -71,5 +71,11 @@ namespace GoogleMobileAds.Api
 			loaded = false;
 			Engine.Print("ad admob interstitial show " + adUnitId);
 		}
+
+		public void Destroy()
+		{
+			loaded = false;
+			Engine.Print("ad admob interstitial destroy " + adUnitId);
+		}
 	}
 }

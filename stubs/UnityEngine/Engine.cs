@@ -22,7 +22,8 @@ namespace UnityEngine
 			Output(line);
 		}
 
-		// One frame: Start for components not yet started, Update for all, then destroys, then a level load.
+		// One frame: Start for components not yet started, Update for all, coroutines, then destroys,
+		// then a level load.
 		public static void Step()
 		{
 			List<Component> live = new List<Component>();
@@ -37,6 +38,9 @@ namespace UnityEngine
 			foreach (Component c in live)
 				if (c.started && !c.destroyed && !c.gameObject.destroyed)
 					Call(c, "Update", null);
+			foreach (Component c in live)
+				if (c is MonoBehaviour behaviour && c.started && !c.destroyed && !c.gameObject.destroyed)
+					behaviour.StepRoutines();
 			FlushDestroyed();
 			if (levelToLoad.HasValue)
 				LoadLevel(levelToLoad.Value);
@@ -88,11 +92,11 @@ namespace UnityEngine
 			toDestroy.Clear();
 		}
 
-		// Calls a method by name, public or private, with its one argument or none. An exception
-		// is printed and the game goes on, as the player's log would show it.
+		// Calls a method by name, public or private, static or not, with its one argument or none. An
+		// exception is printed and the game goes on, as the player's log would show it.
 		internal static void Call(Component c, string method, object arg)
 		{
-			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			MethodInfo m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m == null) return;
 			try
 			{

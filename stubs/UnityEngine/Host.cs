@@ -90,8 +90,11 @@ namespace UnityEngine
 
 	public class WaitForSeconds
 	{
+		internal readonly float seconds;
+
 		public WaitForSeconds(float seconds)
 		{
+			this.seconds = seconds;
 		}
 	}
 

@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's object model (Object, GameObject, Component, MonoBehaviour, Transform):
 // plain objects in one process-wide scene that Engine steps frame by frame. No rendering.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -62,7 +63,9 @@ namespace UnityEngine
 		// Awake runs at once; Start waits for the next frame step.
 		public T AddComponent<T>() where T : Component
 		{
-			T c = (T)Activator.CreateInstance(typeof(T), true);
+			// A component with no constructor that takes nothing is made without running one.
+			T c = typeof(T).GetConstructor(Type.EmptyTypes) != null ? (T)Activator.CreateInstance(typeof(T), true)
+				: (T)System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(typeof(T));
 			c.gameObject = this;
 			components.Add(c);
 			Engine.Call(c, "Awake", null);
@@ -93,6 +96,34 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
+		// Each running coroutine with the game time it still waits; made on first use, as a component
+		// made without a constructor has no field initialisers run.
+		Dictionary<IEnumerator, float> routines;
+
+		// Runs to the first yield at once; the frame step goes on with it after Update.
+		public void StartCoroutine(IEnumerator routine)
+		{
+			routines = routines ?? new Dictionary<IEnumerator, float>();
+			Resume(routine);
+		}
+
+		void Resume(IEnumerator routine)
+		{
+			if (routine.MoveNext())
+				routines[routine] = routine.Current is WaitForSeconds wait ? wait.seconds : 0f;
+			else
+				routines.Remove(routine);
+		}
+
+		internal void StepRoutines()
+		{
+			if (routines == null) return;
+			foreach (IEnumerator routine in new List<IEnumerator>(routines.Keys))
+			{
+				routines[routine] -= Time.deltaTime;
+				if (routines[routine] < 0.001f) Resume(routine);
+			}
+		}
 	}
 
 	// World position is the parent's position plus localPosition; scale and rotation are the object's own.
