@@ -74,7 +74,6 @@ namespace GoogleMobileAds.Api
 
 		public void Destroy()
 		{
-			loaded = false;
 			Engine.Print("ad admob interstitial destroy " + adUnitId);
 		}
 	}
