@@ -24,10 +24,10 @@ public class MainMenu : MonoBehaviour {
 
 	void MoveCharacter(){
 		iTween.MoveTo (GameObject.Find("Character"), iTween.Hash("x", -2.97f, "time", 0.5f,"easetype", iTween.EaseType.easeOutQuad,
-			"oncomplete", "ABC", "oncompletetarget", GameObject.Find("MainMenu")));
+			"oncomplete", "AnimateCharacterAndButtons", "oncompletetarget", GameObject.Find("MainMenu")));
 	}
 
-	void ABC(){
+	void AnimateCharacterAndButtons(){
 		GameObject.Find ("Character").GetComponent<tk2dSpriteAnimator>().Play();
 		iTween.MoveTo (GameObject.Find("BtnPlay"), iTween.Hash("y", -1.971809f, "time", 0.5f,"easetype", iTween.EaseType.easeOutElastic));
 		iTween.MoveTo (GameObject.Find("BtnFun"), iTween.Hash("y", -2.85f, "time", 2f,"delay", 0.5f,"easetype", iTween.EaseType.easeOutElastic));
