@@ -117,32 +117,32 @@ public class Decoration : MonoBehaviour {
 		}
 	}
 
-	void CreamAnimationDone(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void CreamAnimationDone(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
-		Debug.Log(arg1.name);
+		Debug.Log(animator.name);
 		// Matching is by exact object name. Any other name only plays the shared sound and moves
 		// Cone.
-		if(arg1.name == "CreamCake1")
+		if(animator.name == "CreamCake1")
 		{
 			GameObject.Find("Par1").GetComponent<ParticleSystem>().Play();
 		}
-		else if(arg1.name == "CreamCake2")
+		else if(animator.name == "CreamCake2")
 		{
 			GameObject.Find("Par2").GetComponent<ParticleSystem>().Play();
 		}
-		else if(arg1.name == "CreamCake3")
+		else if(animator.name == "CreamCake3")
 		{
 			GameObject.Find("Par3").GetComponent<ParticleSystem>().Play();
 		}
-		else if(arg1.name == "CreamCake4")
+		else if(animator.name == "CreamCake4")
 		{
 			GameObject.Find("Par4").GetComponent<ParticleSystem>().Play();
 		}
-		else if(arg1.name == "CreamCake5")
+		else if(animator.name == "CreamCake5")
 		{
 			GameObject.Find("Par5").GetComponent<ParticleSystem>().Play();
 		}
-		else if(arg1.name == "CreamCake6")
+		else if(animator.name == "CreamCake6")
 		{
 			GameObject.Find("Par6").GetComponent<ParticleSystem>().Play();
 		}

@@ -32,7 +32,7 @@ public class SecondScene : MonoBehaviour {
 		AdsHandler.Instance.ShowAdmobInterstitial();
 	}
 	
-	void SugarAnimComp(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void SugarAnimComp(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		GameObject.Find("SugarAnim").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 		if(GameObject.Find("SugarSound").GetComponent<AudioSource>().isPlaying)
@@ -45,7 +45,7 @@ public class SecondScene : MonoBehaviour {
 		GameObject.Find("Flour").AddComponent<ArrowEffect>();
 	}
 	
-		void FlourAnimComp(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+		void FlourAnimComp(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		GameObject.Find("FlourAnim").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 		if(GameObject.Find("SugarSound").GetComponent<AudioSource>().isPlaying)
@@ -57,7 +57,7 @@ public class SecondScene : MonoBehaviour {
 		GameObject.Find("Egg4").AddComponent<DragObj>();
 		GameObject.Find("Egg4").AddComponent<ArrowEffect>();
 	}
-		void Egg4AnimComp(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+		void Egg4AnimComp(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		GameObject.Find("Egg4Anim").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 		
@@ -66,7 +66,7 @@ public class SecondScene : MonoBehaviour {
 		GameObject.Find("Egg5").AddComponent<DragObj>();
 		GameObject.Find("Egg5").AddComponent<ArrowEffect>();
 	}
-		void Egg5AnimComp(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+		void Egg5AnimComp(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		GameObject.Find("Egg5Anim").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 		GameObject.Find("Egg2Inb").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,1.0f);
@@ -74,7 +74,7 @@ public class SecondScene : MonoBehaviour {
 		GameObject.Find("Milk").AddComponent<ArrowEffect>();
 		JumpStar(4);
 	}
-		void MilkAnimComp(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+		void MilkAnimComp(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		GameObject.Find("MilkAnim").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 		if(GameObject.Find("WaterSound").GetComponent<AudioSource>().isPlaying)
@@ -86,7 +86,7 @@ public class SecondScene : MonoBehaviour {
 		GameObject.Find("Blender").AddComponent<ArrowEffect>();
 		JumpStar(5);
 	}
-		void BlenderAnimComp(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+		void BlenderAnimComp(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		if(GameObject.Find("BlenderSound").GetComponent<AudioSource>().isPlaying)
 		{

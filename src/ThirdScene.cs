@@ -88,7 +88,7 @@ public class ThirdScene : MonoBehaviour {
 		GameObject.Find ("DoorOpen").GetComponent<AudioSource> ().Play ();
 	}
 
-	void DoorOpened(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void DoorOpened(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		// The door button is removed so the opening cannot be replayed.
 		Destroy (GameObject.Find ("Door").GetComponent<tk2dButton> ());
@@ -130,7 +130,7 @@ public class ThirdScene : MonoBehaviour {
 		GameObject.Find ("DoorClose").GetComponent<AudioSource> ().Play ();
 	}
 
-	void DoorClosed(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void DoorClosed(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		// iTween's RotateBy counts in full turns, so -3 is -1080 degrees on z over 5 seconds.
 		// StopOven runs when it ends.
@@ -151,7 +151,7 @@ public class ThirdScene : MonoBehaviour {
 		GameObject.Find ("Tray").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Tray").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("cake pan2"));
 	}
 
-	void Baked(tk2dSpriteAnimator arg1, tk2dSpriteAnimationClip arg2)
+	void Baked(tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
 	{
 		GameObject.Find ("Tray").GetComponent<Renderer> ().sortingOrder = 7;
 		GameObject.Find ("Tray").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Tray").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("CakePan"));
